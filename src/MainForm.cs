@@ -863,14 +863,16 @@ namespace QUALAREX
                     sampleTimer.Enabled = false;
                     // Max-rate mode: the reader thread has already finished and enabled this
                     // timer, so dataQueue is read without the lock because nothing else writes it
-                    // now. The queue must hold at least NumSampsDisplayed rows, or Dequeue throws.
+                    // now. It holds the rows the reader was asked for: numLogPoints while logging,
+                    // else NumSampsDisplayed.
+                    int numRows = numLogPoints != -1 ? numLogPoints : optionsParams.NumSampsDisplayed;
                     int[][] displayData = new int[device.NumChannels][];
                     for (int i = 0; i < device.NumChannels; i++)
-                        displayData[i] = new int[optionsParams.NumSampsDisplayed];
+                        displayData[i] = new int[numRows];
 
                     if (numLogPoints != -1)
                     {
-                        for (int n = 0; n < optionsParams.NumSampsDisplayed; n++)
+                        for (int n = 0; n < numRows; n++)
                         {
                             var d = dataQueue.Dequeue();
                             logData[n] = d;  // save the data to log data
@@ -880,7 +882,7 @@ namespace QUALAREX
                     }
                     else
                     {
-                        for (int n = 0; n < optionsParams.NumSampsDisplayed; n++)
+                        for (int n = 0; n < numRows; n++)
                         {
                             var d = dataQueue.Dequeue();
                             for (int i = 0; i < device.NumChannels; i++)
@@ -1016,10 +1018,11 @@ namespace QUALAREX
 
                 if (!readDataDone)
                 {
-                    // Timers belong to the UI thread, so the re-enable goes through Invoke. It is
-                    // skipped when a stop was requested so a finished batch doesn't restart
+                    // Timers belong to the UI thread, so the re-enable is posted to it. It is
+                    // skipped when a stop was requested, checked again on the UI thread because a
+                    // stop can come while the post waits, so a finished batch doesn't restart
                     // collection.
-                    this.Invoke(new MethodInvoker(delegate () { sampleTimer.Enabled = true; }));
+                    this.BeginInvoke(new MethodInvoker(delegate () { sampleTimer.Enabled = !readDataDone; }));
                 }
             }
             catch (Exception e)

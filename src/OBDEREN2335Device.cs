@@ -70,13 +70,13 @@ namespace QUALAREX
             this.parentWindow = parentWindow;
             this.device = device;
             this.obderenNumber = obderenNumber;
-            // Index 9 must exist, and Substring(5, 2) needs at least 7 characters. '8' there gives
+            // Index 13 must exist, and Substring(9, 2) needs at least 11 characters. '8' there gives
             // 18 bits, anything else 16. For 18 bits numCounts is 262144 and one count is about
             // 3.815 ppm; for 16 bits it is 65536 and about 15.26 ppm.
-            nBits = (obderenNumber[9] == '8') ? 18 : 16;
+            nBits = (obderenNumber[13] == '8') ? 18 : 16;
             numCounts = 1 << nBits;
             countAsPPM = 1000000.0 / numCounts;
-            string subNo = obderenNumber.Substring(5, 2);
+            string subNo = obderenNumber.Substring(9, 2);
             subType = subNo == "35" ? SubType.OBDEREN2335 : SubType.OBDEREN2333;
             device.SetEvent(10);
         }
@@ -245,6 +245,18 @@ namespace QUALAREX
         public string GetConfigStr(int index)
         {
             return OBDEREN2335ConfigDialog.Config[config.Channels[index]];
+        }
+
+        /* Returns the channel and SoftSpan range of the ith element in the config list */
+        public string GetFullConfigStr(int index)
+        {
+            // The range list runs in reverse span-code order, so code 7 is entry 0. Code 0 has no
+            // range text (the dialog shows it as an empty entry), so it gives "" rather than
+            // indexing past the seven entries.
+            int spanIndex = 7 - config.SoftSpans[index];
+            string span = (spanIndex >= 0 && spanIndex < OBDEREN2348ConfigDialog.Obderen2348ConfigStrs.Length)
+                ? OBDEREN2348ConfigDialog.Obderen2348ConfigStrs[spanIndex] : "";
+            return string.Format("{0}, {1}", OBDEREN2335ConfigDialog.Config[config.Channels[index]], span);
         }
 
         /* Reads one value per configured sequence into data */

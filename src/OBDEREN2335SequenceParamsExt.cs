@@ -1,5 +1,3 @@
-using Utils;
-
 namespace QUALAREX
 {
     public static class OBDEREN2335SequenceParamsExt

@@ -48,15 +48,15 @@ namespace QUALAREX
             this.device = device;
             this.obderenNumber = obderenNumber;
             // nBits = 18 for OBDEREN234[58]-18 and 16 for OBDEREN234[58]-16
-            nBits = obderenNumber[9] == '8' ? 18 : 16;
+            nBits = obderenNumber[13] == '8' ? 18 : 16;
             // Example: with 18 bits there are 262144 counts and about 3.815 ppm per count. With 16
             // bits there are 65536 counts and about 15.26 ppm per count.
             numCounts = 1 << nBits;
             countAsPPM = 1000000.0 / numCounts;
 
-            // Characters 5 and 6 of the part number pick the subtype. Any pair not listed falls
+            // Characters 9 and 10 of the part number pick the subtype. Any pair not listed falls
             // back to OBDEREN2348 with 8 channels.
-            string subStr = obderenNumber.Substring(5, 2);
+            string subStr = obderenNumber.Substring(9, 2);
             if (subStr == "45") { subType = SubType.OBDEREN2345; readBytes = ReadBytes8Chan; }
             else if (subStr == "58") { subType = SubType.OBDEREN2358; readBytes = ReadBytes8Chan; }
             else if (subStr == "44") { subType = SubType.OBDEREN2344; readBytes = ReadBytes4Chan; }

@@ -39,7 +39,7 @@ namespace QUALAREX
             dgeCheck.Checked = parameters.enableDge;
             // The box's minimum is 1. A stored 0 would make the Value setter throw
             // ArgumentOutOfRangeException.
-            variableOsrNumberic.Value = Math.Max(1, parameters.variableOsr);
+            variableOsrNumberic.Value = Math.Max(1, (int)parameters.variableOsr);
             // The filter list is still empty at this point, so SelectedIndex is -1, code 0, and
             // the DF list stays visible.
             showCorrectDfControl();
@@ -51,7 +51,7 @@ namespace QUALAREX
                 osrCombo.Items.AddRange(OsrValues2500);
                 filterCombo.Items.AddRange(FilterTypes);
 
-                osrCombo.SelectedIndex = Math.Max(0, parameters.osrIndex);
+                osrCombo.SelectedIndex = Math.Max(0, (int)parameters.osrIndex);
                 // A stored filter code of 0 maps to index -1, which leaves no filter selected.
                 filterCombo.SelectedIndex = (int)parameters.filterCode - 1;
                 showCorrectDfControl();

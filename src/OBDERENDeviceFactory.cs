@@ -58,9 +58,9 @@ namespace QUALAREX
                 var devType = ftdi.ReceiveString(50).Split(',');
                 if ((devType.Length >1) && (devType[1] == "D2374"))
                 {
-                    // Characters 3..6 of the part name give the part number used for matching;
-                    // names shorter than seven characters throw here.
-                    var modDevType = devType[0].Substring(3, 4);
+                    // Characters 7..10 of the part name, the digits after "OBDEREN", give the part
+                    // number used for matching; names shorter than eleven characters throw here.
+                    var modDevType = devType[0].Substring(7, 4);
                     if (modDevType == "2374" || modDevType == "2373" || modDevType == "2372")
                     {
                         return new QUALAREXDevice(ftdi, devType[0], parentWindow);
