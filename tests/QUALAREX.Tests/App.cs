@@ -67,8 +67,10 @@ namespace QUALAREX.Tests
                 if (form == Form || !form.Visible || answered.Contains(form))
                     continue;
                 answered.Add(form);
+                // Answered from the message queue, so this timer goes on while a dialog that the
+                // answer opens is shown.
                 if (answers.Count > 0)
-                    answers.Dequeue()(form);
+                    form.BeginInvoke(answers.Dequeue(), form);
                 else
                     throw new InvalidOperationException("unexpected dialog: " + form.Text + " " + (form.GetType().GetField("msgbox_text", Members)?.GetValue(form) ?? ""));
             }
@@ -91,6 +93,11 @@ namespace QUALAREX.Tests
         public static string Message(Form box)
         {
             return (string)box.GetType().GetField("msgbox_text", Members).GetValue(box);
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
         }
 
         public static void Press(Form form, string text)
