@@ -94,24 +94,5 @@ namespace System.Windows.Forms.DataVisualization.Charting
             base.InsertItem(index, item);
             chart.Changed();
         }
-
-        protected override void SetItem(int index, ChartArea item)
-        {
-            item.Chart = chart;
-            base.SetItem(index, item);
-            chart.Changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            chart.Changed();
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            chart.Changed();
-        }
     }
 }
