@@ -188,8 +188,7 @@ namespace QUALAREX
             //We need to transform the 3 soft span bits to a checkbox specific index, which means
             //we need to flip the order of the bits as well (And 7+1 = 8, so make sure we send
             //the order as 0-7 and not 1-8)
-            OBDEREN2348SequenceParams.SoftSpan span = config.SoftSpans[0];
-            // Only channel 0's span is read, so every channel index gets the same range text.
+            OBDEREN2348SequenceParams.SoftSpan span = config.SoftSpans[index];
             int spanIndex = (span.SS2 ? 4 : 0) + (span.SS1 ? 2 : 0) + (span.SS0 ? 1 : 0);
             // Example: SS2=1, SS1=0, SS0=1 gives 5, which becomes entry 2.
             spanIndex = 7 - spanIndex;

@@ -37,9 +37,15 @@ namespace QUALAREX.Tests
             }
             using (var app = new App(Board.Path("obderen2348-18.txt")))
             {
-                app.Answer(f => { App.Find<ComboBox>(f, "formatCh0Combo").SelectedIndex = 2; App.Press(f, "OK"); });
+                app.Answer(f =>
+                {
+                    App.Find<ComboBox>(f, "formatCh0Combo").SelectedIndex = 2;
+                    App.Find<ComboBox>(f, "formatCh1Combo").SelectedIndex = 4;
+                    App.Press(f, "OK");
+                });
                 app.Click("sequenceButton_Click");
                 Assert.Equal("Channel 0, 0V to 2.5 V_REF", app.Device.GetFullConfigStr(0));
+                Assert.Equal("Channel 1, +/- 1.25 V_REF", app.Device.GetFullConfigStr(1));
                 Assert.Equal(8, tabs(app).Length);
             }
             using (var app = new App(Board.Path("obderen2508.txt")))
