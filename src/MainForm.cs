@@ -1228,7 +1228,7 @@ namespace QUALAREX
             printIndex = 0;
             var date = DateTime.Now.ToString("F");
             // Parent is the layout panel holding the radio buttons. Its Parent is the dialog form
-            // disposed after printing.
+            // closed after printing.
             var dialog = (sender as Button).Parent;
             string option = null;
             foreach (var c in dialog.Controls)
@@ -1265,7 +1265,7 @@ namespace QUALAREX
                 printInfo = plots.ToArray();
             }
             systemPrint();
-            dialog.Parent.Dispose();
+            (dialog.Parent as Form).Close();
         }
 
         private void printOKButton_Click(object sender, EventArgs e)
@@ -1344,7 +1344,7 @@ namespace QUALAREX
                 printInfo = plots.ToArray();
             }
             systemPrint();
-            dialog.Parent.Dispose();
+            (dialog.Parent as Form).Close();
         }
 
         private void systemPrint()

@@ -159,6 +159,7 @@ namespace QUALAREX.Tests
                 app.Answer(f => App.Press(f, "Print"));
                 app.Answer(f => f.DialogResult = DialogResult.Cancel);
                 app.Click("printToolStripMenuItem_Click");
+                Assert.True(app.Form.Enabled);
 
                 using (var page = new Bitmap(850, 1100))
                 using (var g = Graphics.FromImage(page))
@@ -174,6 +175,14 @@ namespace QUALAREX.Tests
                     Assert.True(inked(50, 550) > 100);
                     Assert.True(inked(550, 1050) > 100);
                 }
+            }
+            // The single-channel choice of plots, printed and then cancelled at the printer.
+            using (var app = new App(Board.Path("obderen2380.txt")))
+            {
+                app.Answer(f => App.Press(f, "Print"));
+                app.Answer(f => f.DialogResult = DialogResult.Cancel);
+                app.Click("printToolStripMenuItem_Click");
+                Assert.True(app.Form.Enabled);
             }
         }
 
