@@ -562,6 +562,14 @@ namespace QUALAREX
         private void resetPrefsMenu_Click(object sender, EventArgs e)
         {
             resetPreferences();
+            // With a board, the window is brought to the reset settings as ensureConnected does.
+            if (connected)
+            {
+                refVoltageNumeric.Value = (decimal)Properties.Settings.Default.ReferenceVoltage;
+                setSequences(true);
+                setOptions(optionsParams);
+                setColors(colorSchemeParams);
+            }
         }
 
         /// <summary>

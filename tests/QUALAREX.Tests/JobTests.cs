@@ -202,6 +202,19 @@ namespace QUALAREX.Tests
                 Assert.Equal("OBDEREN2348-18", Properties.Settings.Default.PreviousDevice);
                 Assert.All(app.Channels, c => Assert.Equal(500, c.NumPoints));
             }
+            // The window follows the reset sequences and reference voltage, and collects with them.
+            using (var app = new App(Board.Path("qualarex2374.txt")))
+            {
+                app.Answer(f => { App.Find<NumericUpDown>(f, "numSequencesNumeric").Value = 3; App.Press(f, "OK"); });
+                app.Click("sequenceButton_Click");
+                app.Get<NumericUpDown>("refVoltageNumeric").Value = 2.5m;
+                app.Click("resetPrefsMenu_Click");
+                Assert.Equal(8, tabs(app).Length);
+                Assert.Equal((decimal)app.Device.DefaultReferenceVolts, app.Get<NumericUpDown>("refVoltageNumeric").Value);
+                app.Click("collectButton_Click");
+                app.Until(() => app.Channels.All(c => c.GetData().Length == 1000));
+                app.Click("collectButton_Click");
+            }
         }
 
         [Fact]
