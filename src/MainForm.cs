@@ -460,7 +460,11 @@ namespace QUALAREX
         }
         private void startLogging(DataLogParams logParams)
         {
-            if (logParams == null) return;
+            if (logParams == null)
+            {
+                deviceTimer.Start();
+                return;
+            }
 
             // error handling if com die is not plugged in 
             // calls function to make sure the OBDEREN is connected
@@ -469,6 +473,7 @@ namespace QUALAREX
                 try
                 {
                     device.Config(true);
+                    device.ReadBegin();
                 }
                 catch (Exception e)
                 {
@@ -901,6 +906,7 @@ namespace QUALAREX
                         channels[i].SetPoints(displayData[i]);
                     if (numLogPoints != -1)
                     {
+                        deviceTimer.Start();
                         saveLog();
                     }
                     else

@@ -112,7 +112,8 @@ namespace QUALAREX.Tests
                 app.Until(() => message != null);
                 var lines = File.ReadAllLines(file);
                 Assert.Equal("Number of Samples = 12", lines[4]);
-                Assert.Equal(new[] { "3", "2" }, lines.Skip(7).Take(2));
+                // The board's first reply goes to the check read that begins the read, as on Collect.
+                Assert.Equal(new[] { "2", "1" }, lines.Skip(7).Take(2));
                 Assert.Equal(7 + 12, lines.Length);
                 Assert.Equal(file, Properties.Settings.Default.LogFile);
             }

@@ -119,6 +119,33 @@ namespace QUALAREX.Tests
         }
 
         [Fact]
+        public void PollingGoesOnAfterAMaxRateLogAndACancelledLoggingDialog()
+        {
+            var file = Board.Make("OBDEREN2348-18", File.ReadAllLines(Board.Path("obderen2348-18.txt")).Skip(1).ToArray());
+            using (var app = new App(file))
+            {
+                string message = null;
+                app.Answer(f =>
+                {
+                    App.Find<CheckBox>(f, "maxSampleRateCheck").Checked = true;
+                    App.Find<NumericUpDown>(f, "numPointsNumeric").Value = 100;
+                    App.Find<TextBox>(f, "pathText").Text = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                    App.Press(f, "Start Logging");
+                });
+                app.Answer(f => { message = App.Message(f); App.Press(f, "OK"); });
+                app.Click("logButton_Click");
+                app.Until(() => message != null);
+                File.WriteAllLines(file, File.ReadAllLines(Board.Path("obderen2344-16.txt")));
+                app.Until(() => app.Form.Text == "OBDEREN2344-16", 3000);
+
+                app.Answer(f => App.Press(f, "Cancel"));
+                app.Click("logButton_Click");
+                File.WriteAllLines(file, File.ReadAllLines(Board.Path("obderen2341-18.txt")));
+                app.Until(() => app.Form.Text == "OBDEREN2341-18", 3000);
+            }
+        }
+
+        [Fact]
         public void LoggingAtAPeriodHoldsTheRowsRead()
         {
             using (var app = new App(Board.Path("obderen2335.txt")))
