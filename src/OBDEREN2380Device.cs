@@ -158,7 +158,7 @@ namespace QUALAREX
             Linear.Utils.Bits.HexBytesToBytes(hex, bytes, bytes.Length, 0, 0);
 
             // assemble 16-bit count
-            ushort count = bytes[4];
+            int count = bytes[4];
             count += (ushort)(bytes[3] << 8);
             // The FPGA reports the count minus one, because we want to be able to support
             // average counts from 1-65536

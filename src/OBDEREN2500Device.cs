@@ -235,7 +235,7 @@ namespace QUALAREX {
                 var bits3_0 = bytes2512[3] & 0x0f;
                 if (bits3_0 != 6)
                 {
-                    throw new HardwareException(string.Format("Data = [{2:X2}, {3:X2}, {4:X2}, {5:X2}, {6:X2}]\nExpected filter {0}, got {1}", 6, bits3_0, bytes[0], bytes[1], bytes[2], bytes[3], bytes[4]));
+                    throw new HardwareException(string.Format("Data = [{2:X2}, {3:X2}, {4:X2}, {5:X2}]\nExpected filter {0}, got {1}", 6, bits3_0, bytes2512[0], bytes2512[1], bytes2512[2], bytes2512[3]));
                 }
                 // The high nibble is the log2 of the clock count: 8 gives 1 << 8 = 256.
                 var bits7_4 = bytes2512[3] >> 4;

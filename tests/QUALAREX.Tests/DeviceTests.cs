@@ -77,6 +77,12 @@ namespace QUALAREX.Tests
                 var e = Assert.Throws<HardwareException>(() => device.Read(new int[1], true));
                 Assert.Contains("Expected filter 1, got 2", e.Message);
             }
+            // The 2512 echoes filter 6 in the low nibble of its own fourth byte.
+            using (var device = Board.Find(Board.Make("OBDEREN2512-24", "6ACFC045")))
+            {
+                var e = Assert.Throws<HardwareException>(() => device.Read(new int[1], true));
+                Assert.Equal("Data = [6A, CF, C0, 45]\nExpected filter 6, got 5", e.Message);
+            }
         }
 
         [Fact]
@@ -89,6 +95,14 @@ namespace QUALAREX.Tests
                 device.Read(data, false);
                 Assert.Equal(-2, data[0]);
                 Assert.Equal("4 point average. ", device.GetConfigStr(0));
+            }
+            // The most averages, 65536, are echoed as FFFF.
+            using (var device = Board.Find(Board.Make("OBDEREN2380-24", "123456FFFF")))
+            {
+                Properties.Settings.Default.OBDEREN2380NumAverages = 65536;
+                var data = new int[1];
+                device.Read(data, false);
+                Assert.Equal(0x123456, data[0]);
             }
         }
     }
