@@ -193,10 +193,10 @@ namespace QUALAREX
             // 
             // dcText
             // 
-            this.dcText.Location = new System.Drawing.Point(70, 112);
+            this.dcText.Location = new System.Drawing.Point(32, 112);
             this.dcText.Name = "dcText";
             this.dcText.ReadOnly = true;
-            this.dcText.Size = new System.Drawing.Size(94, 20);
+            this.dcText.Size = new System.Drawing.Size(132, 20);
             this.dcText.TabIndex = 6;
             // 
             // histGroup

@@ -288,7 +288,8 @@ namespace QUALAREX
             double rms = Math.Sqrt(sumSquares / rmsCount);
             string suffix = unitSuffix(units);
             rmsText.Text = rms.ToString("G6") + suffix;
-            dcText.Text = dc.ToString("G6") + suffix;
+            // Counts are shown to the count, up to 32-bit codes.
+            dcText.Text = dc.ToString(units == DisplayUnits.Counts ? "F0" : "G6") + suffix;
 
             if (showLine)
             {

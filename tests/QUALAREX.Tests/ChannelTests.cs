@@ -43,6 +43,12 @@ namespace QUALAREX.Tests
                 Assert.Equal(4, ys(channel.histPlot).Max());
                 Assert.Equal(6, channel.centerBinNumeric.Value);
 
+                // DC in counts is shown to the count up to 32-bit codes, and fits its box.
+                channel.SetPoints(new[] { int.MinValue, int.MinValue, int.MinValue, int.MinValue });
+                Assert.Equal("-2147483648 counts", channel.dcText.Text);
+                Assert.True(TextRenderer.MeasureText(channel.dcText.Text, channel.dcText.Font).Width < channel.dcText.ClientSize.Width);
+                channel.SetPoints(new[] { 0, 0, 0, 0, 10, 12, 10, 12 });
+
                 channel.Units = DisplayUnits.Volts;
                 Assert.Equal((11 * 5 * 4.096 / 262144).ToString("G6") + " V", channel.dcText.Text);
 
