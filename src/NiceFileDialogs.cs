@@ -124,7 +124,7 @@ namespace QUALAREX
             // Convenience values
             bool hasLeadingZeros = false;
             int digit_count = 0;
-            int filenameIncrement = 1;
+            long filenameIncrement = 1;
             string filenameWithoutDigits, filenameWithDigits;
 
             // Split filename into filename without digits, and filename digits (if any exist)
@@ -149,9 +149,9 @@ namespace QUALAREX
                     digit_count = lastMatch.Value.Length;
                 }
 
-                // For a digit run longer than int can hold, int.Parse throws OverflowException;
-                // only the last run is parsed.
-                filenameIncrement = int.Parse(lastMatch.Value) + 1;
+                // Parsed as a long, so a date-time stamp such as "20261214215500" fits; only the
+                // last run is parsed.
+                filenameIncrement = long.Parse(lastMatch.Value) + 1;
             }
             else  // no digits in the filename, so we are not incrementing the filename digit, we are adding it
             {

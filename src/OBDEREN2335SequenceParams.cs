@@ -26,11 +26,11 @@ namespace QUALAREX
 
         public OBDEREN2335SequenceParams(byte[] data)
         {
-            // Length sets the count, so the arrays here can be shorter than TotalSequences, unlike
-            // the other constructor.
+            // Length sets the count; the arrays hold all TotalSequences slots, as with the other
+            // constructor, and the unused ones stay 0.
             NumSequences = data.Length; //end marker is not counted
-            Channels = new int[NumSequences];
-            SoftSpans = new int[NumSequences];
+            Channels = new int[TotalSequences];
+            SoftSpans = new int[TotalSequences];
 
             for (int i = 0; i < NumSequences; i++)
             {

@@ -34,14 +34,14 @@ namespace QUALAREX
 
         /// <summary>
         /// Each byte unpacks as bits 7..3 config, bits 2..1 format, bit 0 gain. For 0x9B, config is
-        /// 19, format 1 and gain on. The arrays take the data length rather than 16.
+        /// 19, format 1 and gain on. The arrays hold all 16 slots, and the unused ones stay unset.
         /// </summary>
         public QUALAREXSequenceParams(byte[] data)
         {
             NumSequences = data.Length;
-            Config = new int[NumSequences];
-            Format = new int[NumSequences];
-            Gain = new bool[NumSequences];
+            Config = new int[TotalSequences];
+            Format = new int[TotalSequences];
+            Gain = new bool[TotalSequences];
             for (int i = 0; i < NumSequences; i++)
             {
                 Config[i] = data[i] >> 3;

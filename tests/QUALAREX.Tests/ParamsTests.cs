@@ -35,6 +35,8 @@ namespace QUALAREX.Tests
             var qualarex = new QUALAREXSequenceParams(2, config, format, gain);
             Assert.Equal(new byte[] { 0x9B, 0x80 }, qualarex.ToBytes());
             Assert.Equal(qualarex.ToString(), QUALAREXSequenceParams.FromString(qualarex.ToString()).ToString());
+            // Settings unpacked from fewer than 16 bytes still write all 16 slots.
+            Assert.Equal(new byte[] { 0x9B }, QUALAREXSequenceParams.FromString(new QUALAREXSequenceParams(new byte[] { 0x1B }).ToString()).ToBytes());
 
             var channels = new int[16];
             var spans = new int[16];
@@ -43,6 +45,7 @@ namespace QUALAREX.Tests
             var sequence2335 = new OBDEREN2335SequenceParams(2, channels, spans);
             Assert.Equal(new byte[] { 0x80, 0x9D }, sequence2335.ToBytes());
             Assert.Equal(3, new OBDEREN2335SequenceParams(sequence2335.ToBytes()).Channels[1]);
+            Assert.Equal(sequence2335.ToString(), new OBDEREN2335SequenceParams(sequence2335.ToBytes()).ToString());
 
             var bytes2348 = new byte[] { 0x12, 0x34, 0x56 };
             Assert.Equal(bytes2348, new OBDEREN2348SequenceParams(bytes2348).ToBytes());
@@ -81,6 +84,9 @@ namespace QUALAREX.Tests
             Assert.Equal(Path.Combine(dir, "X_Data_10.txt"), NiceFileDialogs.IncrementFile(name));
             File.WriteAllText(Path.Combine(dir, "plain.txt"), "");
             Assert.Equal(Path.Combine(dir, "plain1.txt"), NiceFileDialogs.IncrementFile(Path.Combine(dir, "plain.txt")));
+            // A date-time stamp is a number past int's range.
+            File.WriteAllText(Path.Combine(dir, "X_20261214215500.txt"), "");
+            Assert.Equal(Path.Combine(dir, "X_20261214215501.txt"), NiceFileDialogs.IncrementFile(Path.Combine(dir, "X_20261214215500.txt")));
         }
     }
 }
