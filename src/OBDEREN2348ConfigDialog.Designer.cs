@@ -76,9 +76,7 @@ namespace QUALAREX
             "0V to 2.5 V_REF / 1.024",
             "+/- 1.25 V_REF",
             "+/- 1.25 V_REF / 1.024",
-            "0V to 1.25 V_REF",
-            "",
-            ""});
+            "0V to 1.25 V_REF"});
             this.formatCh0Combo.Location = new System.Drawing.Point(7, 37);
             this.formatCh0Combo.Name = "formatCh0Combo";
             this.formatCh0Combo.Size = new System.Drawing.Size(183, 21);

@@ -60,7 +60,7 @@ namespace QUALAREX
                 // With the designer sizes it is 262 - (12 + 104 + 6) = 140. Shrinking the form by
                 // that gap pulls the right-anchored OK and Cancel buttons in beside defaults.
                 int deltaWidth = cancelButton.Location.X - (defaultsButton.Location.X + defaultsButton.Width + 6);
-                ClientSize = new Size(Width - deltaWidth, Height);
+                Size = new Size(Width - deltaWidth, Height);
             }
             else if (subType == OBDEREN2348Device.SubType.OBDEREN2357)
             {
@@ -71,7 +71,7 @@ namespace QUALAREX
                 channel6Group.Visible = false;
                 channel7Group.Visible = false;
                 int deltaWidth = cancelButton.Location.X - (defaultsButton.Location.X + defaultsButton.Width + 6);
-                ClientSize = new Size(Width - deltaWidth, Height);
+                Size = new Size(Width - deltaWidth, Height);
             }
             else if (subType == OBDEREN2348Device.SubType.OBDEREN2341)
             {
@@ -84,7 +84,7 @@ namespace QUALAREX
                 channel6Group.Visible = false;
                 channel7Group.Visible = false;
                 int deltaWidth = cancelButton.Location.X - (defaultsButton.Location.X + defaultsButton.Width + 6);
-                ClientSize = new Size(Width - deltaWidth, Height);
+                Size = new Size(Width - deltaWidth, Height);
             }
             else if (subType == OBDEREN2348Device.SubType.OBDEREN2353)
             {
@@ -97,7 +97,7 @@ namespace QUALAREX
                 channel6Group.Visible = false;
                 channel7Group.Visible = false;
                 int deltaWidth = cancelButton.Location.X - (defaultsButton.Location.X + defaultsButton.Width + 6);
-                ClientSize = new Size(Width - deltaWidth, Height);
+                Size = new Size(Width - deltaWidth, Height);
             }
             else
             { 
@@ -108,11 +108,9 @@ namespace QUALAREX
 
         private void defaultsButton_Click(object sender, EventArgs e)
         {
-            // The defaults are written to settings first and then read back, so the combos show
-            // exactly what was stored.
-            Properties.Settings.Default.OBDEREN2348SequenceParams = new OBDEREN2348SequenceParams(new byte[] { 0xFF, 0xFF, 0xFF }).ToString();
-            Properties.Settings.Default.Save();
-            setFromSettings();
+            // The defaults are only shown in the combos; OK saves them, and Cancel keeps the
+            // stored settings.
+            setFromSettings(new OBDEREN2348SequenceParams(new byte[] { 0xFF, 0xFF, 0xFF }).ToString());
         }
 
         private void okButton_Click(object sender, EventArgs e)
@@ -159,10 +157,10 @@ namespace QUALAREX
             return OBDEREN2348SequenceParams.FromString(config);
         }
 
-        private void setFromSettings()
+        private void setFromSettings(string config = null)
         { 
             
-            var config = Properties.Settings.Default.OBDEREN2348SequenceParams;
+            config = config ?? Properties.Settings.Default.OBDEREN2348SequenceParams;
             var paramsFromSetting = OBDEREN2348SequenceParams.FromString(config);
             formatCh0Combo.SelectedIndex = getIndex(paramsFromSetting.SoftSpans[0]);
             formatCh1Combo.SelectedIndex = getIndex(paramsFromSetting.SoftSpans[1]);

@@ -62,15 +62,15 @@ namespace QUALAREX
             else if (subType == OBDEREN2500Device.SubType.OBDEREN2508)
             {
                 osrCombo.Items.AddRange(OsrValues2508);
-                // Unlike the 2500 path, osrIndex is not clamped here. It must fit the 4-entry
-                // list, or SelectedIndex throws.
-                osrCombo.SelectedIndex = parameters.osrIndex;
+                // A larger index saved from a 2500 is clamped to the last entry of the 4-entry
+                // list.
+                osrCombo.SelectedIndex = Math.Min((int)parameters.osrIndex, osrCombo.Items.Count - 1);
                 Hide2500OnlyControls();
             }
             else
             {
                 osrCombo.Items.AddRange(OsrValues2512);
-                osrCombo.SelectedIndex = parameters.osrIndex;
+                osrCombo.SelectedIndex = Math.Min((int)parameters.osrIndex, osrCombo.Items.Count - 1);
                 Hide2500OnlyControls();
             }
         }
@@ -90,10 +90,12 @@ namespace QUALAREX
 
         public static OBDEREN2500Params Pop(Control parent, OBDEREN2500Device.SubType subType)
         {
-            OBDEREN2500ConfigDialog dlg = new OBDEREN2500ConfigDialog(subType);
-            if (dlg.ShowDialog(parent) == DialogResult.OK)
-                return dlg.parameters;
-            return null;
+            using (OBDEREN2500ConfigDialog dlg = new OBDEREN2500ConfigDialog(subType))
+            {
+                if (dlg.ShowDialog(parent) == DialogResult.OK)
+                    return dlg.parameters;
+                return null;
+            }
         }
 
         private void filterCombo_SelectedIndexChanged(object sender, EventArgs e)

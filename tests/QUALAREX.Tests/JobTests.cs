@@ -47,12 +47,29 @@ namespace QUALAREX.Tests
                 Assert.Equal("Channel 0, 0V to 2.5 V_REF", app.Device.GetFullConfigStr(0));
                 Assert.Equal("Channel 1, +/- 1.25 V_REF", app.Device.GetFullConfigStr(1));
                 Assert.Equal(8, tabs(app).Length);
+
+                // The defaults button only fills the dialog: Cancel keeps the saved spans.
+                var saved = Properties.Settings.Default.OBDEREN2348SequenceParams;
+                app.Answer(f => { App.Press(f, "DC2094 Defaults"); App.Press(f, "Cancel"); });
+                app.Click("sequenceButton_Click");
+                Assert.Equal(saved, Properties.Settings.Default.OBDEREN2348SequenceParams);
             }
             using (var app = new App(Board.Path("obderen2508.txt")))
             {
                 app.Answer(f => App.Press(f, "Cancel"));
                 app.Click("sequenceButton_Click");
                 Assert.Equal("OSR = 256, DGC is Off, DGE is Off", app.Device.GetFullConfigStr(0));
+            }
+            // An OSR saved from a 2500 past the end of the 2508's list opens on its last entry.
+            using (var app = new App(Board.Path("obderen2508.txt"), () =>
+            {
+                Properties.Settings.Default.PreviousDevice = "OBDEREN2508-32";
+                Properties.Settings.Default.OBDEREN2500Params = "False,False,5,1,1";
+            }))
+            {
+                app.Answer(f => App.Press(f, "OK"));
+                app.Click("sequenceButton_Click");
+                Assert.Equal("OSR = 16K (16384), DGC is Off, DGE is Off", app.Device.GetFullConfigStr(0));
             }
         }
 
