@@ -690,7 +690,8 @@ namespace QUALAREX
         private void SetTickFormat(Axis axis)
         {
             // Labels are scaled with comma divisors by the step size: steps from 1e3 show K, from
-            // 1e6 show M and from 1e9 show G, each with one decimal.
+            // 1e6 show M and from 1e9 show G, each with one decimal. Smaller steps keep one
+            // decimal past the step's first digit: 1 shows "0.#", 0.25 "0.##" and 0.05 "0.###".
             if (axis.Interval >= 1E6)
             {
                 if (axis.Interval >= 1E9)
@@ -708,7 +709,7 @@ namespace QUALAREX
             }
             else
             {
-                axis.LabelStyle.Format = "{0:0.#}";
+                axis.LabelStyle.Format = "{0:0." + new string('#', Math.Max(1, (int)Math.Ceiling(-Math.Log10(axis.Interval)) + 1)) + "}";
             }
         }
 

@@ -51,6 +51,9 @@ namespace QUALAREX.Tests
 
                 channel.Units = DisplayUnits.Volts;
                 Assert.Equal((11 * 5 * 4.096 / 262144).ToString("G6") + " V", channel.dcText.Text);
+                // Tick labels in volts keep the digits of their step.
+                var y = channel.linePlot.yAxis;
+                Assert.Equal(y.Interval, double.Parse(string.Format(y.LabelStyle.Format, y.Interval)));
 
                 channel.NumPoints = 4;
                 channel.AddPoint(7);
