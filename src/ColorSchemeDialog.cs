@@ -21,13 +21,15 @@ namespace QUALAREX
 
         public static ColorSchemeParams Pop(Control parent)
         {
-            var form = new ColorSchemeDialog();
-
-            // Cancel, or closing the window, returns null and leaves the saved settings unchanged.
-            if (form.ShowDialog(parent) == DialogResult.OK)
-                return form.colorSchemeParams;
-            else
-                return null;
+            using (var form = new ColorSchemeDialog())
+            {
+                // Cancel, or closing the window, returns null and leaves the saved settings
+                // unchanged.
+                if (form.ShowDialog(parent) == DialogResult.OK)
+                    return form.colorSchemeParams;
+                else
+                    return null;
+            }
         }
 
         public static ColorSchemeParams ReadSettings()

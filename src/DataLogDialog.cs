@@ -46,12 +46,13 @@ namespace QUALAREX
         /// </summary>
         public static DataLogParams Pop(Control parent)
         {
-            var dialog = new DataLogDialog();
+            using (var dialog = new DataLogDialog())
+            {
+                if (dialog.ShowDialog(parent) == DialogResult.OK)
+                    return dialog.logParams;
 
-            if (dialog.ShowDialog(parent) == DialogResult.OK)
-                return dialog.logParams;
-
-            return null;
+                return null;
+            }
         }
 
         private void startButton_Click(object sender, EventArgs e)

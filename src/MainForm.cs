@@ -258,7 +258,7 @@ namespace QUALAREX
             Cursor = Cursors.Default;
 
             //  If connected...
-            this.Text = Properties.Settings.Default.PreviousDevice;
+            this.Text = device.OBDERENNumber;
             label1.Text = this.Text;   // update label with current device number.
 
             if (this.connected)
@@ -1018,6 +1018,9 @@ namespace QUALAREX
                     {
                         Thread.Sleep(samplePeriod);
                     }
+                    // A reader that a stop gave up waiting for ends here when it wakes, before it
+                    // reads the device or posts anything into a later run.
+                    if (readDataThread != Thread.CurrentThread) return;
                     var buf = new int[device.NumChannels];
                     // The first read after each thread start passes true for destroyFifo and all
                     // later reads pass false.
@@ -1447,7 +1450,7 @@ namespace QUALAREX
                 var height = (int)e.Graphics.MeasureString(string1, font).Height;
                 var plotY = printY + height;
                 e.Graphics.DrawString(string1, font, Brushes.Black, printX, printY);
-                printPlot(e.Graphics, linePlot, new Rectangle(printX, plotY, printWidth, printHeight - plotY), true);  // print the line plot on the entire page
+                printPlot(e.Graphics, linePlot, new Rectangle(printX, plotY, printWidth, printHeight - height), true);  // print the line plot on the entire page
             }
             else if (histPlot != null)
             {
@@ -1455,9 +1458,10 @@ namespace QUALAREX
                 var height = (int)e.Graphics.MeasureString(string1, font).Height;
                 var plotY = printY + height;
                 e.Graphics.DrawString(string1, font, Brushes.Black, printX, printY);
-                printPlot(e.Graphics, histPlot, new Rectangle(printX, plotY, printWidth, printHeight - plotY), false);             // print the histogram on the entire page
+                printPlot(e.Graphics, histPlot, new Rectangle(printX, plotY, printWidth, printHeight - height), false);             // print the histogram on the entire page
             }
 
+            font.Dispose();
             printIndex++;
             e.HasMorePages = printIndex != printInfo.Length;
         }

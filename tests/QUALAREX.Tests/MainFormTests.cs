@@ -43,6 +43,13 @@ namespace QUALAREX.Tests
 
                 app.Click("resetButton_Click");
                 Assert.All(app.Channels, c => Assert.Empty(c.GetData()));
+
+                // A Stop after a batch is read but before the batch's restart runs stops for good.
+                app.Click("collectButton_Click");
+                Assert.True(app.Get<System.Threading.Thread>("readDataThread").Join(20000));
+                app.Click("collectButton_Click");
+                App.Pump(200);
+                Assert.False(app.Get<System.Windows.Forms.Timer>("sampleTimer").Enabled);
             }
         }
 
@@ -60,6 +67,22 @@ namespace QUALAREX.Tests
                 app.Click("collectButton_Click");
                 Assert.All(app.Channels[0].GetData(), d => Assert.InRange(d, 32763, 32772));
                 Assert.EndsWith(" counts", app.Channels[0].rmsText.Text);
+            }
+            // A reader still asleep when Stop gives up waiting for it adds nothing to the next run.
+            using (var app = new App(Board.Path("qualarex2374.txt"), () =>
+            {
+                Properties.Settings.Default.PreviousDevice = "OBDEREN2374-16";
+                Properties.Settings.Default.OptionsParams = "16,100,Counts,2000,False";
+            }))
+            {
+                app.Click("collectButton_Click");
+                App.Pump(100);
+                app.Click("collectButton_Click");
+                app.Click("collectButton_Click");
+                App.Pump(1200);
+                Assert.Empty(app.Channels[0].GetData());
+                app.Until(() => app.Channels[0].GetData().Length == 1);
+                app.Click("collectButton_Click");
             }
         }
 
