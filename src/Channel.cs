@@ -70,7 +70,7 @@ namespace QUALAREX
             // If both were saved hidden, the check box handler shows the line plot again.
             showLineCheck.Checked = p.ShowLinePlot;
             showHistCheck.Checked = p.ShowHistPlot;
-            splitPosition = p.SplitPostion;
+            splitPosition = p.SplitPosition;
             updatePanels();
         }
 

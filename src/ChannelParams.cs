@@ -12,7 +12,7 @@ namespace QUALAREX
             this.IsPoints = isPoints;
             this.ShowLinePlot = showLinePlot;
             this.ShowHistPlot = showHistPlot;
-            this.SplitPostion = splitPosition;
+            this.SplitPosition = splitPosition;
             this.BinWidth = binWidth;
             this.FixCenterBin = fixCenterBin;
             this.CenterBin = centerBin;
@@ -27,7 +27,7 @@ namespace QUALAREX
         public bool IsPoints{ get; set; }
         public bool ShowLinePlot{ get; set; }
         public bool ShowHistPlot{ get; set; }
-        public int SplitPostion{ get; set; }
+        public int SplitPosition{ get; set; }
         public int BinWidth{ get; set; }
         public bool FixCenterBin{ get; set; }
         public int CenterBin{ get; set; }
@@ -36,7 +36,7 @@ namespace QUALAREX
         {
             // Field order here must match the indices read back in FromString. Booleans are
             // written as True/False, which bool.Parse accepts.
-            return string.Format("{0},{1},{2},{3},{4},{5},{6},{7}", this.IsDeviation, this.IsPoints, this.ShowLinePlot, this.ShowHistPlot, this.SplitPostion, this.BinWidth, this.FixCenterBin, this.CenterBin);
+            return string.Format("{0},{1},{2},{3},{4},{5},{6},{7}", this.IsDeviation, this.IsPoints, this.ShowLinePlot, this.ShowHistPlot, this.SplitPosition, this.BinWidth, this.FixCenterBin, this.CenterBin);
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace QUALAREX
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.MenuStrip mainMenu;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label deviceNumberLabel;
         private System.Windows.Forms.Button colorButton;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem loadToolStripMenuItem;
@@ -82,7 +82,7 @@ namespace QUALAREX
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addToggleCycleCountItemToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toggleCycleCountToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.label1 = new System.Windows.Forms.Label();
+            this.deviceNumberLabel = new System.Windows.Forms.Label();
             this.collectButton = new System.Windows.Forms.Button();
             this.resetButton = new System.Windows.Forms.Button();
             this.refVoltageNumeric = new System.Windows.Forms.NumericUpDown();
@@ -279,16 +279,16 @@ namespace QUALAREX
             this.toggleCycleCountToolStripMenuItem.Visible = false;
             this.toggleCycleCountToolStripMenuItem.Click += new System.EventHandler(this.toggleCycleCountToolStripMenuItem_Click);
             // 
-            // label1
+            // deviceNumberLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(132)))), ((int)(((byte)(0)))), ((int)(((byte)(22)))));
-            this.label1.Location = new System.Drawing.Point(3, 24);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(107, 24);
-            this.label1.TabIndex = 1;
-            this.label1.Text = "No Device";
+            this.deviceNumberLabel.AutoSize = true;
+            this.deviceNumberLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.deviceNumberLabel.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(132)))), ((int)(((byte)(0)))), ((int)(((byte)(22)))));
+            this.deviceNumberLabel.Location = new System.Drawing.Point(3, 24);
+            this.deviceNumberLabel.Name = "deviceNumberLabel";
+            this.deviceNumberLabel.Size = new System.Drawing.Size(107, 24);
+            this.deviceNumberLabel.TabIndex = 1;
+            this.deviceNumberLabel.Text = "No Device";
             // 
             // collectButton
             // 
@@ -468,13 +468,13 @@ namespace QUALAREX
             this.ClientSize = new System.Drawing.Size(876, 450);
             this.Controls.Add(this.flowLayoutPanel1);
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.deviceNumberLabel);
             this.Controls.Add(this.mainMenu);
             this.MainMenuStrip = this.mainMenu;
             this.Name = "MainForm";
             this.Text = "No Device - QuikEval";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.mainMenu.ResumeLayout(false);
             this.mainMenu.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.refVoltageNumeric)).EndInit();

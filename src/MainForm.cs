@@ -137,7 +137,7 @@ namespace QUALAREX
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             ensureConnected();
         }
@@ -259,7 +259,7 @@ namespace QUALAREX
 
             //  If connected...
             this.Text = device.OBDERENNumber;
-            label1.Text = this.Text;   // update label with current device number.
+            deviceNumberLabel.Text = this.Text;   // update label with current device number.
 
             if (this.connected)
             {

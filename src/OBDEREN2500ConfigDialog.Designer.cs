@@ -35,10 +35,10 @@ namespace QUALAREX
             this.filterCombo = new System.Windows.Forms.ComboBox();
             this.filterLabel = new System.Windows.Forms.Label();
             this.variableOsrLabel = new System.Windows.Forms.Label();
-            this.variableOsrNumberic = new System.Windows.Forms.NumericUpDown();
+            this.variableOsrNumeric = new System.Windows.Forms.NumericUpDown();
             this.okButton = new System.Windows.Forms.Button();
             this.cancelButton = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.variableOsrNumberic)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.variableOsrNumeric)).BeginInit();
             this.SuspendLayout();
             // 
             // dgcCheck
@@ -106,23 +106,23 @@ namespace QUALAREX
             this.variableOsrLabel.TabIndex = 2;
             this.variableOsrLabel.Text = "Variable DF";
             // 
-            // variableOsrNumberic
+            // variableOsrNumeric
             // 
-            this.variableOsrNumberic.Location = new System.Drawing.Point(100, 97);
-            this.variableOsrNumberic.Maximum = new decimal(new int[] {
+            this.variableOsrNumeric.Location = new System.Drawing.Point(100, 97);
+            this.variableOsrNumeric.Maximum = new decimal(new int[] {
             65535,
             0,
             0,
             0});
-            this.variableOsrNumberic.Minimum = new decimal(new int[] {
+            this.variableOsrNumeric.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.variableOsrNumberic.Name = "variableOsrNumberic";
-            this.variableOsrNumberic.Size = new System.Drawing.Size(112, 20);
-            this.variableOsrNumberic.TabIndex = 3;
-            this.variableOsrNumberic.Value = new decimal(new int[] {
+            this.variableOsrNumeric.Name = "variableOsrNumeric";
+            this.variableOsrNumeric.Size = new System.Drawing.Size(112, 20);
+            this.variableOsrNumeric.TabIndex = 3;
+            this.variableOsrNumeric.Value = new decimal(new int[] {
             1,
             0,
             0,
@@ -155,7 +155,7 @@ namespace QUALAREX
             this.ClientSize = new System.Drawing.Size(227, 170);
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.okButton);
-            this.Controls.Add(this.variableOsrNumberic);
+            this.Controls.Add(this.variableOsrNumeric);
             this.Controls.Add(this.variableOsrLabel);
             this.Controls.Add(this.filterLabel);
             this.Controls.Add(this.osrLabel);
@@ -168,7 +168,7 @@ namespace QUALAREX
             this.MinimizeBox = false;
             this.Name = "OBDEREN2500ConfigDialog";
             this.Text = "Configuration Options";
-            ((System.ComponentModel.ISupportInitialize)(this.variableOsrNumberic)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.variableOsrNumeric)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -183,7 +183,7 @@ namespace QUALAREX
         private System.Windows.Forms.ComboBox filterCombo;
         private System.Windows.Forms.Label filterLabel;
         private System.Windows.Forms.Label variableOsrLabel;
-        private System.Windows.Forms.NumericUpDown variableOsrNumberic;
+        private System.Windows.Forms.NumericUpDown variableOsrNumeric;
         private System.Windows.Forms.Button okButton;
         private System.Windows.Forms.Button cancelButton;
     }

@@ -39,7 +39,7 @@ namespace QUALAREX
             dgeCheck.Checked = parameters.enableDge;
             // The box's minimum is 1. A stored 0 would make the Value setter throw
             // ArgumentOutOfRangeException.
-            variableOsrNumberic.Value = Math.Max(1, (int)parameters.variableOsr);
+            variableOsrNumeric.Value = Math.Max(1, (int)parameters.variableOsr);
             // The filter list is still empty at this point, so SelectedIndex is -1, code 0, and
             // the DF list stays visible.
             showCorrectDfControl();
@@ -83,7 +83,7 @@ namespace QUALAREX
             filterLabel.Visible = false;
             filterCombo.Visible = false;
             variableOsrLabel.Visible = false;
-            variableOsrNumberic.Visible = false;
+            variableOsrNumeric.Visible = false;
             dgcCheck.Visible = false;
             dgeCheck.Visible = false;
         }
@@ -107,7 +107,7 @@ namespace QUALAREX
         {
             int filterCode = filterCombo.SelectedIndex + 1;
             bool showVariableDf = (filterCode == 7); //Variable OSR
-            variableOsrNumberic.Visible = showVariableDf;
+            variableOsrNumeric.Visible = showVariableDf;
             variableOsrLabel.Visible = showVariableDf;
             osrCombo.Visible = !showVariableDf;
             osrLabel.Visible = !showVariableDf;
@@ -119,7 +119,7 @@ namespace QUALAREX
             // DF value are stored.
             byte osrIndex = (byte)osrCombo.SelectedIndex;
             parameters = new OBDEREN2500Params(dgcCheck.Checked, dgeCheck.Checked, osrIndex, (byte)(1+ filterCombo.SelectedIndex),
-                (ushort)variableOsrNumberic.Value);
+                (ushort)variableOsrNumeric.Value);
 
             // The settings are saved before closing, so ReadSettings sees them later. Cancel
             // leaves the stored settings unchanged.

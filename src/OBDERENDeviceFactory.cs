@@ -16,7 +16,7 @@ namespace QUALAREX
 
         static ILTCDevice findNoDevice(Form parentWindow)
         {
-            return new Obderen2348NoDevice(parentWindow);
+            return new OBDEREN2348NoDevice(parentWindow);
         }
 
         static ILTCDevice findRealDevice(Form parentWindow) 

@@ -34,7 +34,7 @@ namespace QUALAREX {
       this.okButton = new System.Windows.Forms.Button();
       this.cancelButton = new System.Windows.Forms.Button();
       this.maxSampleRateRadio = new System.Windows.Forms.CheckBox();
-      this.radioButton1 = new System.Windows.Forms.Label();
+      this.samplePeriodLabel = new System.Windows.Forms.Label();
       this.samplePeriodNumeric = new System.Windows.Forms.NumericUpDown();
       ((System.ComponentModel.ISupportInitialize)(this.numSampsRMSNumeric)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.numSampsDisplayNumeric)).BeginInit();
@@ -182,15 +182,15 @@ namespace QUALAREX {
       this.maxSampleRateRadio.UseVisualStyleBackColor = true;
       this.maxSampleRateRadio.CheckedChanged += new System.EventHandler(this.maxSampleRateRadio_CheckedChanged);
       // 
-      // radioButton1
+      // samplePeriodLabel
       // 
-      this.radioButton1.AutoSize = true;
-      this.radioButton1.Location = new System.Drawing.Point(13, 124);
-      this.radioButton1.Name = "radioButton1";
-      this.radioButton1.Size = new System.Drawing.Size(114, 13);
-      this.radioButton1.TabIndex = 0;
-      this.radioButton1.TabStop = true;
-      this.radioButton1.Text = "Sample Period (msecs)";
+      this.samplePeriodLabel.AutoSize = true;
+      this.samplePeriodLabel.Location = new System.Drawing.Point(13, 124);
+      this.samplePeriodLabel.Name = "samplePeriodLabel";
+      this.samplePeriodLabel.Size = new System.Drawing.Size(114, 13);
+      this.samplePeriodLabel.TabIndex = 0;
+      this.samplePeriodLabel.TabStop = true;
+      this.samplePeriodLabel.Text = "Sample Period (msecs)";
       // 
       // samplePeriodNumeric
       // 
@@ -226,7 +226,7 @@ namespace QUALAREX {
       this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(299, 203);
-      this.Controls.Add(this.radioButton1);
+      this.Controls.Add(this.samplePeriodLabel);
       this.Controls.Add(this.samplePeriodNumeric);
       this.Controls.Add(this.cancelButton);
       this.Controls.Add(this.maxSampleRateRadio);
@@ -262,7 +262,7 @@ namespace QUALAREX {
     private System.Windows.Forms.Button okButton;
     private System.Windows.Forms.Button cancelButton;
     private System.Windows.Forms.CheckBox maxSampleRateRadio;
-    private System.Windows.Forms.Label radioButton1;
+    private System.Windows.Forms.Label samplePeriodLabel;
     private System.Windows.Forms.NumericUpDown samplePeriodNumeric;
   }
 }

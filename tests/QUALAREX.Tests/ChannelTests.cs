@@ -83,7 +83,7 @@ namespace QUALAREX.Tests
                 Assert.False(p.ShowHistPlot);
                 Assert.False(p.FixCenterBin);
                 Assert.Equal(2, p.BinWidth);
-                Assert.Equal(150, p.SplitPostion);
+                Assert.Equal(150, p.SplitPosition);
                 Assert.True(App.Find<SplitContainer>(channel, "splitContainer").Panel2Collapsed);
             }
         }

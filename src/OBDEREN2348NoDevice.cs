@@ -3,11 +3,11 @@ using System.Windows.Forms;
 
 namespace QUALAREX
 {
-    public class Obderen2348NoDevice : OBDEREN2348Device
+    public class OBDEREN2348NoDevice : OBDEREN2348Device
     {
         Random r = new Random();
 
-        public Obderen2348NoDevice(Form parentWindow) 
+        public OBDEREN2348NoDevice(Form parentWindow) 
             : base(null, "OBDEREN2344-16", parentWindow)
         {
         }
