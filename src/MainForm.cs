@@ -202,20 +202,20 @@ namespace QUALAREX
                         ret = ConnectedResult.Connected;
                         // Without warnOnNewDevice the answer defaults to Yes, so a changed device
                         // resets the preferences silently. deviceTimer_Tick reconnects this way.
-                        var t = DialogResult.Yes;
+                        var answer = DialogResult.Yes;
                         if (device.OBDERENNumber != Properties.Settings.Default.PreviousDevice)
                         {
                             if (warnOnNewDevice)
                             {
-                                t = MessageBox.Show(this, "You have changed devices since the last collect. Please click 'Yes' to change to the default settings for your new device, 'No' to leave the settings unchanged (may not be appropriate for the new device) or 'Cancel to cancel this action and choose appropriate settings.", "Device change detected", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+                                answer = MessageBox.Show(this, "You have changed devices since the last collect. Please click 'Yes' to change to the default settings for your new device, 'No' to leave the settings unchanged (may not be appropriate for the new device) or 'Cancel to cancel this action and choose appropriate settings.", "Device change detected", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
                             }
-                            if (t == DialogResult.Yes)
+                            if (answer == DialogResult.Yes)
                             {
                                 // resetPreferences stores the new device number as PreviousDevice,
                                 // so the next connect no longer sees a change.
                                 resetPreferences();
                             }
-                            else if (t == DialogResult.Cancel)
+                            else if (answer == DialogResult.Cancel)
                             {
                                 // The device stays connected. The caller is expected to drop
                                 // whatever it was about to do.
@@ -275,15 +275,15 @@ namespace QUALAREX
             return ret;
         }
 
-        private void showSequenceButton(string SequenceDialogTitle)
+        private void showSequenceButton(string sequenceDialogTitle)
         {
             // A null title means the device has no sequence dialog. In that case the averaging
             // count is shown instead.
-            var visible = SequenceDialogTitle != null;
+            var visible = sequenceDialogTitle != null;
             if(visible)
             {
-                sequenceConfigtoolStripMenuItem.Text = device.SequenceDialogTitle;
-                sequenceButton.Text = device.SequenceDialogTitle;
+                sequenceConfigtoolStripMenuItem.Text = sequenceDialogTitle;
+                sequenceButton.Text = sequenceDialogTitle;
             }
             sequenceButton.Visible = visible;
             sequenceConfigtoolStripMenuItem.Visible = visible;
@@ -858,8 +858,8 @@ namespace QUALAREX
             var type = isLog ? "Log" : "Data";
             // For example, PreviousDevice "X-1" gives the default "X_1_Data_01.txt", or
             // "X_1_Log_01.txt" for logs, unless a name is saved under "DataFile" or "LogFile".
-            var pprefix = Properties.Settings.Default.PreviousDevice.Replace('-', '_');
-            return NiceFileDialogs.SavedOrDefault(Properties.Settings.Default, type + "File", pprefix + "_" + type + "_01.txt", true);
+            var prefix = Properties.Settings.Default.PreviousDevice.Replace('-', '_');
+            return NiceFileDialogs.SavedOrDefault(Properties.Settings.Default, type + "File", prefix + "_" + type + "_01.txt", true);
         }
 
         /// <summary>
@@ -1406,18 +1406,18 @@ namespace QUALAREX
                 {
 
                     // Plots side by side
-                    var t = printWidth / 2;
+                    var halfWidth = printWidth / 2;
                     var lineX = e.MarginBounds.X;
-                    var histX = lineX + t;
+                    var histX = lineX + halfWidth;
                     var infoY = printY = e.MarginBounds.Y;
-                    var string1 = fitInfoStrings(e.Graphics, font, lineInfo, t);
+                    var string1 = fitInfoStrings(e.Graphics, font, lineInfo, halfWidth);
                     var size = e.Graphics.MeasureString(string1, font);
                     var plotY = infoY + (int)size.Height;
-                    var string2 = fitInfoStrings(e.Graphics, font, histInfo, t);
+                    var string2 = fitInfoStrings(e.Graphics, font, histInfo, halfWidth);
                     size = e.Graphics.MeasureString(string2, font);
                     var histPlotY = printY + (int)size.Height;
-                    lineBounds = new Rectangle(lineX, plotY, t, printHeight - plotY);
-                    histBounds = new Rectangle(histX, histPlotY, t, printHeight - histPlotY);
+                    lineBounds = new Rectangle(lineX, plotY, halfWidth, printHeight - plotY);
+                    histBounds = new Rectangle(histX, histPlotY, halfWidth, printHeight - histPlotY);
                     e.Graphics.DrawString(string1, font, Brushes.Black, lineX, infoY);
                     printPlot(e.Graphics, linePlot, lineBounds, true);
                     e.Graphics.DrawString(string2, font, Brushes.Black, histX, printY);

@@ -347,7 +347,7 @@ namespace QUALAREX
             double offset = 0.0;
 
             double multiplier;
-            double nSpamps = 1.0;
+            double gainError = 1.0;
 
             /* Conditional Constants */
             bool range = (config.SoftSpans[channel] & 1) == 0;                   // SoftSpan bit 0 clear
@@ -356,7 +356,7 @@ namespace QUALAREX
 
             // With SoftSpan bit 0 clear, full scale is cut by 0.9765625.
             if (range)
-                nSpamps = 0.9765625;
+                gainError = 0.9765625;
 
             /* Execution */
             if (units == DisplayUnits.Counts)
@@ -371,17 +371,17 @@ namespace QUALAREX
             // always zero.
             if (!dac && !sign)
             {
-                multiplier = nSpamps * 1.25 * referenceVoltage / numCounts;
+                multiplier = gainError * 1.25 * referenceVoltage / numCounts;
                 return dataPoint * multiplier + offset;
             }
             else if (dac && sign)
             {
-                multiplier = nSpamps * 5.0 * referenceVoltage / numCounts;
+                multiplier = gainError * 5.0 * referenceVoltage / numCounts;
                 return dataPoint * multiplier + offset;
             }
             else
             {
-                multiplier = nSpamps * 1.25 * 2 * referenceVoltage / numCounts;
+                multiplier = gainError * 1.25 * 2 * referenceVoltage / numCounts;
                 return dataPoint * multiplier + offset;
             }
         }

@@ -13,11 +13,11 @@ namespace QUALAREX
         public byte filterCode;
         public UInt16 variableOsr;
 
-        public OBDEREN2500Params(bool enableDgc, bool enableDge, byte osrCode, byte filterCode, UInt16 variableOsr)
+        public OBDEREN2500Params(bool enableDgc, bool enableDge, byte osrIndex, byte filterCode, UInt16 variableOsr)
         {
             this.enableDgc = enableDgc;
             this.enableDge = enableDge;
-            this.osrIndex = osrCode;
+            this.osrIndex = osrIndex;
             this.filterCode = filterCode;
             this.variableOsr = variableOsr;
         }
@@ -134,11 +134,11 @@ namespace QUALAREX
 
             bool enableDgc = Boolean.Parse(tokens[0]);
             bool enableDge = Boolean.Parse(tokens[1]);
-            byte osrCode = Byte.Parse(tokens[2]);
+            byte osrIndex = Byte.Parse(tokens[2]);
             byte filterCode = Byte.Parse(tokens[3]);
             UInt16 variableOsr = UInt16.Parse(tokens[4]);
 
-            return new OBDEREN2500Params(enableDgc, enableDge, osrCode, filterCode, variableOsr);
+            return new OBDEREN2500Params(enableDgc, enableDge, osrIndex, filterCode, variableOsr);
         }
     }
 }

@@ -160,18 +160,17 @@ namespace QUALAREX
 
 		public string GetConfigStr(int index)
 		{
-			var sign = QUALAREXConfigDialog.Config[config.Config[index]];
-			return sign;
+			return QUALAREXConfigDialog.Config[config.Config[index]];
 		}
 
 		public string GetFullConfigStr(int index)
 		{
-			var sign = QUALAREXConfigDialog.Config[config.Config[index]];
+			var configStr = QUALAREXConfigDialog.Config[config.Config[index]];
 			var format = config.Format[index] == 0 ? "Uni Pseudo-Diff -In GND" :
 						 config.Format[index] == 1 ? "Bip Pseudo-Diff -In Vref/2" :
 						 config.Format[index] == 2 ? "Straight Binary Full-Diff" : "2's Complement Full-Diff";
 			var gain = config.Gain[index] ? "On" : "Off";
-			return $"{sign}, {format}, Gain Compression {gain}";
+			return $"{configStr}, {format}, Gain Compression {gain}";
 		}
 
 		static byte[] bytesSwap = new byte[4];
