@@ -106,7 +106,7 @@ namespace QUALAREX
         private void showCorrectDfControl()
         {
             int filterCode = filterCombo.SelectedIndex + 1;
-            bool showVariableDf = (filterCode == 7); //Variable OSR
+            bool showVariableDf = (filterCode == VARIABLE_OSR_CODE);
             variableOsrNumeric.Visible = showVariableDf;
             variableOsrLabel.Visible = showVariableDf;
             osrCombo.Visible = !showVariableDf;

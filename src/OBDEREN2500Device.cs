@@ -112,7 +112,7 @@ namespace QUALAREX {
                 config = origConfig;
                 return false;
             }
-            if (config.filterCode == 7)
+            if (config.filterCode == OBDEREN2500ConfigDialog.VARIABLE_OSR_CODE)
             {
                 // p becomes the smallest power of two at least x (at least 1), so the variable-OSR
                 // result is rescaled to a power-of-two range: x = 200 gives p = 256 and osrScale =
@@ -200,7 +200,7 @@ namespace QUALAREX {
         public void Read(int[] data, bool start) {
             int nClocks = SendMClock();
             int nRead, cmdClocks, filterCode;
-            if (subType == SubType.OBDEREN2500 && config.filterCode == 7)
+            if (subType == SubType.OBDEREN2500 && config.filterCode == OBDEREN2500ConfigDialog.VARIABLE_OSR_CODE)
             {
                 device.SendString("xRRRRRRRZ");
                 nRead = device.Read(variableOsrHex);
@@ -218,8 +218,8 @@ namespace QUALAREX {
                 }
                 // The low nibble of byte 4 echoes the filter code.
                 filterCode = variableOsrBytes[4] & 0xF;
-                if (filterCode != 7) {
-                    throw new HardwareException(string.Format("Expected filter {0}, got {1}", 7, filterCode));
+                if (filterCode != OBDEREN2500ConfigDialog.VARIABLE_OSR_CODE) {
+                    throw new HardwareException(string.Format("Expected filter {0}, got {1}", OBDEREN2500ConfigDialog.VARIABLE_OSR_CODE, filterCode));
                 }
                 data[0] = makeInt(variableOsrBytes, 0);
             }
@@ -284,7 +284,7 @@ namespace QUALAREX {
             int nClocks;
             if (subType == SubType.OBDEREN2500)
             {
-                if (config.filterCode == 7)
+                if (config.filterCode == OBDEREN2500ConfigDialog.VARIABLE_OSR_CODE)
                 {
                     nClocks = config.variableOsr;
                 }
@@ -298,7 +298,7 @@ namespace QUALAREX {
             {
                 // Steps by factors of four from 256: index 0 gives 256, 1 gives 1024, 2 gives
                 // 4096.
-                nClocks = MaxOsrClocks << (2 * config.osrIndex);
+                nClocks = 256 << (2 * config.osrIndex);
             }
             else
             {

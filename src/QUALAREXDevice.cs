@@ -213,7 +213,7 @@ namespace QUALAREX
 			// count. The arithmetic shift sign-extends, and unsigned values are masked back to
 			// nBits. Example: nBits 16 gives shift 16 and mask 0xFFFF.
 			var shift = 32 - nBits;
-			var signmask = nBits == MaxConfig ? 0x200 : 0x80;
+			var signmask = nBits == 16 ? 0x200 : 0x80;
 			Linear.Utils.Bits.HexBytesToBytes(group1Hex, group1Data, group1Data.Length, 0, 0);
 			int curVal = 0;
 			for (var i = 0; i < group1Size; i++)
