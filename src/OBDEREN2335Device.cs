@@ -57,11 +57,8 @@ namespace QUALAREX
             bytesSwap[3] = data[index];
             bytesSwap[2] = data[index + 1];
             bytesSwap[1] = data[index + 2];
-            bytesSwap[0] = (byte)0;
-
-            {
-                return BitConverter.ToInt32(bytesSwap, 0);
-            }
+            bytesSwap[0] = 0;
+            return BitConverter.ToInt32(bytesSwap, 0);
         }
 
         /* Constructor */

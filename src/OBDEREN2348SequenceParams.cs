@@ -99,9 +99,7 @@ namespace QUALAREX
                 s[cursor].SS2 = bool.Parse(split[cursor * 3 + 3]);
             }
 
-            var result = new OBDEREN2348SequenceParams(s);
-
-            return result;
+            return new OBDEREN2348SequenceParams(s);
         }
 
         public string GetLogHeader(double refVolts, int nSamples, ILTCDevice device)

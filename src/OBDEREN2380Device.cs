@@ -159,7 +159,7 @@ namespace QUALAREX
 
             // assemble 16-bit count
             int count = bytes[4];
-            count += (ushort)(bytes[3] << 8);
+            count += bytes[3] << 8;
             // The FPGA reports the count minus one, because we want to be able to support
             // average counts from 1-65536
             count++;
@@ -198,7 +198,7 @@ namespace QUALAREX
         public String GetLogHeader(double refVolts, int nSamples)
         {
             StringBuilder b = new StringBuilder();
-            b.AppendLine(String.Format("Version = 140805"));
+            b.AppendLine("Version = 140805");
             b.AppendLine("Collect Start Date = " + DateTime.Now.ToString("G"));
             b.AppendLine("Device = " + this.OBDERENNumber);
             b.AppendLine("Reference Voltage = " + refVolts.ToString("0.####"));

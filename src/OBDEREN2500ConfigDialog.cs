@@ -53,7 +53,7 @@ namespace QUALAREX
 
                 osrCombo.SelectedIndex = Math.Max(0, (int)parameters.osrIndex);
                 // A stored filter code of 0 maps to index -1, which leaves no filter selected.
-                filterCombo.SelectedIndex = (int)parameters.filterCode - 1;
+                filterCombo.SelectedIndex = parameters.filterCode - 1;
                 showCorrectDfControl();
                 // The handler is attached after the initial selection, so loading does not fire
                 // it. The call above does that work instead.

@@ -51,7 +51,6 @@ namespace QUALAREX {
             this.parentWindow = parentWindow;
             this.device = device;
             this.obderenNumber = obderenNumber;
-            var subNumber = obderenNumber.Substring(5, 2);
             nBits = 32;
             // Any number not starting with 2500 or 2508 is treated as the 2512, a 24-bit part.
             if (obderenNumber.StartsWith("OBDEREN2500")) { subType = SubType.OBDEREN2500; }

@@ -44,9 +44,8 @@ namespace QUALAREX
 			var chunks = obderenNumber.Split('-');
 			if (chunks.Length < 2)
 				throw new HardwareException("Invalid ID string");
-			if (!Int32.TryParse(chunks[1], out int tmp))
+			if (!Int32.TryParse(chunks[1], out nBits))
 				throw new HardwareException("Invalid ID string");
-			nBits = tmp;
 			// Example: ID "QUALAREX-16" gives nBits 16, numCounts 65536 and one count of about
 			// 15.26 ppm.
 			numCounts = 1 << nBits;
