@@ -367,6 +367,9 @@ namespace QUALAREX
 
         private void loadChannels()
         {
+            // The focus leaves the pages first: WinForms would move it from a page being removed
+            // to the tab control, whose Enter then asks for a page already gone.
+            if (tabControl1.TabCount > 0) tabControl1.Select();
             tabControl1.Controls.Clear();
             if (channels != null)
             {

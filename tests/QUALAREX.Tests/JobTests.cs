@@ -252,6 +252,8 @@ namespace QUALAREX.Tests
             var file = Board.Make("OBDEREN2348-18", File.ReadAllLines(Board.Path("obderen2348-18.txt")).Skip(1).ToArray());
             using (var app = new App(file))
             {
+                // A control inside channel 0 has the focus while its tab goes.
+                app.Channels[0].binWidthNumeric.Select();
                 File.WriteAllLines(file, File.ReadAllLines(Board.Path("obderen2344-16.txt")));
                 app.Click("deviceTimer_Tick");
                 Assert.Equal("OBDEREN2344-16", app.Form.Text);
